@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class Restart : MonoBehaviour {
+
+	public GUIStyle quit;
+	public Rect quitrect;
+	
+	public float width = 800f;// design width
+	public float height = 1280f; // design height
+
+	void Start () {
+	}
+	
+	void OnGUI () {
+		
+		float rx = Screen.width / width;
+		float ry = Screen.height / height;
+		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		
+		if(TheStack.Onreply){
+
+			GUI.Box(quitrect, "Tap to Restart", quit);
+
+		}
+	}
+
+
+void Update()
+	{
+		// Any click or tap restarts, but only while TheStack.Onreply is set.
+		if(TheStack.Onreply)
+		{
+			if(Input.GetMouseButtonDown(0))
+			{
+				// The upper bound is excluded, so this loads a scene from 0 to 6.
+				int level = Random.Range(0,7);
+				Application.LoadLevel(level);
+			}
+		}
+	}
+}
