@@ -32,8 +32,8 @@ void Update()
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
-				// The upper bound is excluded, so this loads a scene from 0 to 6.
-				int level = Random.Range(0,7);
+				// The upper bound is excluded, so this loads a level from 1 to 7, as Play does.
+				int level = Random.Range(1,8);
 				Application.LoadLevel(level);
 			}
 		}
