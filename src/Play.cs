@@ -57,8 +57,7 @@ public class Play : MonoBehaviour {
 		if(GUI.Button(playerrect, string.Empty, playstyle)){
 			// The integer Random.Range excludes its maximum, so this picks a scene index from 1 to
 			// 7.
-			int level = Random.Range(1,8);
-			Application.LoadLevel(level);
+			Application.LoadLevel(Random.Range(1,8));
 		}
 		
 		if(GUI.Button(goldrect, string.Empty, goldstyle))

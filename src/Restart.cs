@@ -33,8 +33,7 @@ void Update()
 			if(Input.GetMouseButtonDown(0))
 			{
 				// The upper bound is excluded, so this loads a level from 1 to 7, as Play does.
-				int level = Random.Range(1,8);
-				Application.LoadLevel(level);
+				Application.LoadLevel(Random.Range(1,8));
 			}
 		}
 	}

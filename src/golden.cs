@@ -46,9 +46,6 @@ public class golden : MonoBehaviour {
 		Time.timeScale = 1;
 
 		interstitial.GetComponent<AdmobVNTIS_Interstitial>().showInterstitial();
-
-		int locked1 = PlayerPrefs.GetInt("gold1");
-		int locked2 = PlayerPrefs.GetInt("gold2");
 	}
 	
 	// Update is called once per frame
@@ -111,8 +108,7 @@ public class golden : MonoBehaviour {
 		if(GUI.Button(main1, "BACK", main))
 		{
 			// BACK loads the scene index held in TheStack.levelno.
-			int level = TheStack.levelno;
-			Application.LoadLevel(level);
+			Application.LoadLevel(TheStack.levelno);
 		}
 		
 		if(gold1 || PlayerPrefs.GetInt("gold1") == 1)
