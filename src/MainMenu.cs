@@ -37,7 +37,7 @@ public class MainMenu : MonoBehaviour {
 		// Maps the 1280x800 design space onto the real screen; on 2560x1600 both rx and ry are 2.
 		float rx = Screen.width / width;
 		float ry = Screen.height / height;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		
 		GUI.Box (backrect, string.Empty, backstyle);
 		

@@ -47,7 +47,7 @@ public class Play : MonoBehaviour {
 		// stretch.
 		float rx = Screen.width / width;
 		float ry = Screen.height / height;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		
 		GUI.Box (backrect, string.Empty, backstyle);
 		

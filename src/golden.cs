@@ -57,7 +57,7 @@ public class golden : MonoBehaviour {
 
 		float rx = Screen.width / width;
 		float ry = Screen.height / height;
-		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (rx, ry, 1));
 		
 		GUI.Box(peechy1, string.Empty, peechy);
 		GUI.Label (heading1, "Collect Atleast 100 Stars To Unlock", head1);

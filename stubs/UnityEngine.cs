@@ -86,6 +86,7 @@ namespace UnityEngine {
 			this.z = z;
 		}
 
+		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 up { get { return new Vector3(0, 1, 0); } }
 
 		public static Vector3 operator + (Vector3 a, Vector3 b) {
